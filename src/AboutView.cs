@@ -40,9 +40,9 @@ public class AboutView : AbstractView
         this.labelHomepage.text = i18n.GetString(402);
 
         if(PlatformUtil.Instance.Pay_GetWMChannelID().Equals("1030")){
-            this.labelCopyright.text = String.Format(i18n.GetString(402), "示例互动（示例运营商）");
+            this.labelCopyright.text = String.Format(i18n.GetString(403), "示例互动（示例运营商）");
         }else{
-            this.labelCopyright.text = string.Format(i18n.GetString(402), "任何该游戏发行渠道");
+            this.labelCopyright.text = string.Format(i18n.GetString(403), "任何该游戏发行渠道");
         }
         
     }
