@@ -1,8 +1,10 @@
 // The example host: plays the Unity player for the game's scripts on the stand-in engine. It builds
-// the splash scene, runs frames until the UI scene, then reads one command a line (see README.md).
+// the splash scene, runs frames in real time until the UI scene, then reads one command a line
+// (see README.md).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 using UnityEngine;
 
 public static class Program
@@ -39,6 +41,7 @@ public static class Program
         for (int i = 0; i < 500 && null == GameObject.FindGameObjectWithTag("UIRoot"); i++)
         {
             Host.Frame();
+            Thread.Sleep(20);
         }
         Console.WriteLine(string.Format("[example] ratioWidth {0} ratioHeight {1} ratioChanged {2}", Constant.ratioWidth, Constant.ratioHeight, Constant.ratioChanged));
 
@@ -75,6 +78,7 @@ public static class Program
                 Console.WriteLine("[example] PreloadScene is not in these scripts: building the UI scene the screens expect");
                 GameObject uiRoot = Host.Create("UIRoot", "root: BaseController tag=UIRoot");
                 Host.Create("PanelRoot", "root: tag=PanelRoot").transform.parent = uiRoot.transform;
+                NGUITools.soundVolume = GameSettings.SoundSwitch;
                 Host.Create("SoundBackground", "root: AudioSource TweenVolume tag=SoundBackground playOnAwake=" + (PlayerPrefs.GetInt("music_switch", 1) == 1));
                 break;
         }
@@ -96,7 +100,11 @@ public static class Program
         switch (words[0])
         {
             case "wait":
-                Host.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
+                for (float waited = 0f; waited < float.Parse(words[1], CultureInfo.InvariantCulture) - 0.001f; waited += Host.FrameTime)
+                {
+                    Host.Frame();
+                    Thread.Sleep(20);
+                }
                 return;
             case "tap":
                 GameObject target = Host.Find(rest);
@@ -195,6 +203,10 @@ public static class Program
     private static void OpenResult(int level, bool isPass, string[] words)
     {
         PlayerPrefs.SetInt("level_selected", level);
+        if (null != lastResult)
+        {
+            UnityEngine.Object.Destroy(lastResult.gameObject);
+        }
         GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResult"));
         go.transform.parent = GameObject.FindGameObjectWithTag("PanelRoot").transform;
         lastResult = go.GetComponent<ResultController>();

@@ -1,0 +1,61 @@
+using UnityEngine;
+using Xunit;
+
+public class SplashTest
+{
+    [Fact]
+    public void WelcomeRunsToPreloadSceneWithRatiosAndTiming()
+    {
+        Scene.Start();
+        Host.Reset();
+        Screen.width = 2400;
+        Screen.height = 1080;
+        System.Collections.Generic.List<string> scenes = new System.Collections.Generic.List<string>();
+        Host.SceneBuilder = name =>
+        {
+            scenes.Add(name);
+            if (name == "AnimationScene")
+            {
+                Host.Create("StartAnimation", "root: StartAnimation");
+            }
+        };
+        Host.Create("Welcome", "root: Welcome\nobjAnchor1: inactive\nobjAnchor2: inactive");
+        Host.Run(1.38f);
+        Assert.NotNull(Host.Find("logoCooperation"));
+        Host.Run(0.04f);
+        Assert.Null(Host.Find("logoCooperation"));
+        Assert.Null(Host.Find("objAnchor1"));
+        Host.Run(0.1f);
+        Assert.NotNull(Host.Find("objAnchor1"));
+        Assert.NotNull(Host.Find("objAnchor2"));
+        Assert.Equal(1f, Constant.ratioWidth);
+        Assert.Equal(0.8f, Constant.ratioHeight, 3);
+        Assert.Equal(0.8f, Constant.ratioChanged, 3);
+        Assert.Contains("[sound] sound plays", Scene.Output.ToString());
+        Assert.Contains("[analytics] FirstLaunch", Scene.Output.ToString());
+
+        while (scenes.Count == 0)
+        {
+            Host.Frame();
+        }
+        Assert.InRange(Time.time, 3f, 3.03f);
+        Assert.Equal(new[] { "AnimationScene" }, scenes);
+        Host.Frame();
+        Assert.Contains("[movie] plays StartAnimation.mp4", Scene.Output.ToString());
+        Assert.Equal(new[] { "AnimationScene", "PreloadScene" }, scenes);
+    }
+
+    [Fact]
+    public void SavedSoundOffSilencesTheSplashAndFirstLaunchIsSentOnce()
+    {
+        Scene.Start();
+        PlayerPrefs.SetInt("sound_switch", 0);
+        PlayerPrefs.SetInt("first_launch", 1);
+        Host.Create("Welcome", "root: Welcome\nobjAnchor1: inactive\nobjAnchor2: inactive");
+        Host.Run(0.1f);
+        Assert.Equal(1f, Constant.ratioWidth);
+        Assert.Equal(1f, Constant.ratioHeight);
+        Assert.DoesNotContain("[sound]", Scene.Output.ToString());
+        Assert.DoesNotContain("FirstLaunch", Scene.Output.ToString());
+    }
+}
