@@ -17,6 +17,7 @@ namespace GameServer
     {
         private readonly object sync = new object();
         private readonly Dictionary<(string Level, string Device), Best> bests = new Dictionary<(string Level, string Device), Best>();
+        private readonly Dictionary<(string Level, string Device), int> lastRanks = new Dictionary<(string Level, string Device), int>();
         private HttpListener listener;
 
         public RankServer(int port)
@@ -73,15 +74,17 @@ namespace GameServer
             }
         }
 
+        // Keeps the device's best for the level; the old rank is the one answered to its last upload of the level.
         private string Upload(string device, string level, int score, float time)
         {
             lock (sync)
             {
                 bool had = bests.TryGetValue((level, device), out Best old);
-                string rankOld = had ? Rank(level, old).ToString(CultureInfo.InvariantCulture) : "";
+                string rankOld = lastRanks.TryGetValue((level, device), out int last) ? last.ToString(CultureInfo.InvariantCulture) : "";
                 Best best = !had || IsBetter((score, time), old) ? (score, time) : old;
                 bests[(level, device)] = best;
-                return "rankOld=" + rankOld + "&rankNew=" + Rank(level, best).ToString(CultureInfo.InvariantCulture);
+                lastRanks[(level, device)] = Rank(level, best);
+                return "rankOld=" + rankOld + "&rankNew=" + lastRanks[(level, device)].ToString(CultureInfo.InvariantCulture);
             }
         }
 
