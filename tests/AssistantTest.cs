@@ -36,7 +36,7 @@ public class AssistantTest
 
         Scene.Tap("btnUpgrade");
         Assert.Equal(500, GameSettings.Coin);
-        Assert.Equal(2, PlayerPrefs.GetInt("assistant_level"));
+        Assert.Equal(2, PlayerPrefs.GetInt("assistant_level", 0));
         Assert.Equal("Lv.2", Scene.Text("labelLevelCurrent"));
         Assert.Equal("0.5s", Scene.Get<ProgressContinuousWidget>("progressN2O").labelValue.text);
         Assert.Equal("+10.0%", Scene.Get<ProgressContinuousWidget>("progressCoin").labelValue.text);

@@ -58,7 +58,7 @@ public class UploadTest
             Assert.Equal(i18n.GetString(765), view.labelTitle.text);
             Assert.Equal("1", view.panScore.GetComponentsInChildren<UISprite>()[0].spriteName);
             Assert.False(view.panRank.activeSelf);
-            Assert.Equal(3000, PlayerPrefs.GetInt("level_101_score"));
+            Assert.Equal(3000, PlayerPrefs.GetInt("level_101_score", 0));
 
             Scene.Tap("btnClose");
             Host.Run(0.3f);
@@ -84,7 +84,7 @@ public class UploadTest
         try
         {
             Scene.Tap("btnConfirm");
-            Until(() => PlayerPrefs.HasKey("level_101_score"));
+            Until(() => PlayerPrefs.GetInt("level_101_score", -1) >= 0);
             Assert.Equal(i18n.GetString(765), Scene.Get<ResultUploadView>("ViewResultUpload").labelTitle.text);
         }
         finally

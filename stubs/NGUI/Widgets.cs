@@ -21,7 +21,6 @@ public class UILabel : UIWidget
 {
     public enum Overflow
     {
-        ShrinkContent,
         ResizeFreely
     }
 

@@ -23,12 +23,6 @@ namespace UnityEngine
         public new string name
         {
             get { return this.gameObject.name; }
-            set { this.gameObject.name = value; }
-        }
-
-        public string tag
-        {
-            get { return this.gameObject.tag; }
         }
 
         public AudioSource audio

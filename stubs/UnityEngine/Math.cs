@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         public float x, y, z;
 
-        public static readonly Vector3 zero = new Vector3(0f, 0f, 0f);
         public static readonly Vector3 one = new Vector3(1f, 1f, 1f);
 
         public Vector3(float x, float y, float z)

@@ -56,13 +56,11 @@ namespace UnityEngine
 
     public enum FullScreenMovieControlMode
     {
-        Full,
         CancelOnInput
     }
 
     public enum FullScreenMovieScalingMode
     {
-        AspectFit,
         Fill
     }
 
@@ -93,7 +91,6 @@ namespace UnityEngine
     public enum FontStyle
     {
         Normal,
-        Bold,
         Italic
     }
 

@@ -36,11 +36,6 @@ namespace UnityEngine
             return values.TryGetValue(key, out text) && int.TryParse(text, out value) ? value : defaultValue;
         }
 
-        public static int GetInt(string key)
-        {
-            return GetInt(key, 0);
-        }
-
         public static void SetInt(string key, int value)
         {
             Set(key, value.ToString(CultureInfo.InvariantCulture));
@@ -56,11 +51,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value)
         {
             Set(key, value.ToString(CultureInfo.InvariantCulture));
-        }
-
-        public static bool HasKey(string key)
-        {
-            return values.ContainsKey(key);
         }
 
         private static void Set(string key, string value)
