@@ -64,7 +64,10 @@ public static class Program
         }
     }
 
-    private static void BuildScene(string name)
+    /// <summary>
+    /// The scenes the host knows, built in code; the tests build them the same way.
+    /// </summary>
+    public static void BuildScene(string name)
     {
         switch (name)
         {

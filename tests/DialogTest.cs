@@ -87,7 +87,7 @@ public class DialogTest
         AbstractController root = Scene.Start();
         CommonController owner = Host.Create("Owner", "root: CommonController").GetComponent<CommonController>();
         int taps = 0;
-        UIEventListener.Get(Host.Create("button", "").transform.gameObject).onClick = go => taps++;
+        UIEventListener.Get(Host.Create("button", "")).onClick = go => taps++;
         Host.Find("button").transform.parent = owner.transform;
         ComponentConstant.CreateDialogW(owner, null, root, "w", null, null);
         Host.Frame();

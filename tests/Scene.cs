@@ -1,4 +1,4 @@
-// Test helper: a fresh stand-in engine with the UI scene the screens expect, and what it printed.
+// Test helper: a fresh stand-in engine with the example's UI scene, and what was printed after it.
 using System;
 using System.IO;
 using System.Reflection;
@@ -11,25 +11,30 @@ public static class Scene
 {
     public static StringWriter Output;
 
-    /// <summary>Resets the engine and the game's cached settings, then builds the UI scene.</summary>
     public static AbstractController Start()
     {
+        Reset();
+        return Build();
+    }
+
+    /// <summary>Resets the engine and the game's cached settings, and captures what is printed.</summary>
+    public static void Reset()
+    {
         Host.Reset();
-        ClearStatic(typeof(GameSettings), "switches");
+        ((System.Collections.IDictionary)typeof(GameSettings).GetField("switches", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         typeof(AssistantInfoModel).GetField("currentAssistantInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         GiftInfoModel.GetSuperGiftInfo().IsGot = false;
         Output = new StringWriter();
         Console.SetOut(Output);
-        GameObject uiRoot = Host.Create("UIRoot", "root: BaseController tag=UIRoot");
-        Host.Create("PanelRoot", "root: tag=PanelRoot").transform.parent = uiRoot.transform;
-        Host.Create("SoundBackground", "root: AudioSource TweenVolume tag=SoundBackground playOnAwake=false");
-        Host.Frame();
-        return uiRoot.GetComponent<AbstractController>();
     }
 
-    private static void ClearStatic(Type type, string field)
+    /// <summary>Builds the example's UI scene; what is printed after it is captured anew.</summary>
+    public static AbstractController Build()
     {
-        ((System.Collections.IDictionary)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        Program.BuildScene("PreloadScene");
+        Host.Frame();
+        Output.GetStringBuilder().Clear();
+        return GameObject.FindGameObjectWithTag("UIRoot").GetComponent<AbstractController>();
     }
 
     /// <summary>Taps the newest active object of that name, then runs a frame.</summary>

@@ -6,12 +6,12 @@ public class SettingTest : SettingController.SettingChangedListener
 {
     private List<string> changes = new List<string>();
 
-    public void OnSettingChanged(string key, int val)
+    void SettingController.SettingChangedListener.OnSettingChanged(string key, int val)
     {
         changes.Add(key + "=" + val);
     }
 
-    public void OnSettingBack()
+    void SettingController.SettingChangedListener.OnSettingBack()
     {
         changes.Add("back");
     }
@@ -28,8 +28,9 @@ public class SettingTest : SettingController.SettingChangedListener
     [Fact]
     public void SwitchTapsReachGameSettingsTheListenerAndTheDevice()
     {
-        Scene.Start();
+        Scene.Reset();
         PlayerPrefs.SetInt("sound_switch", 0);
+        Scene.Build();
         Open(false);
         Assert.Equal("关", Scene.Get<SwitchButtonWidget>("btnSound").labelState.text);
         Assert.Equal("开", Scene.Get<SwitchButtonWidget>("btnMusic").labelState.text);

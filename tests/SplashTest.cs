@@ -6,20 +6,16 @@ public class SplashTest
     [Fact]
     public void WelcomeRunsToPreloadSceneWithRatiosAndTiming()
     {
-        Scene.Start();
-        Host.Reset();
+        Scene.Reset();
         Screen.width = 2400;
         Screen.height = 1080;
         System.Collections.Generic.List<string> scenes = new System.Collections.Generic.List<string>();
         Host.SceneBuilder = name =>
         {
             scenes.Add(name);
-            if (name == "AnimationScene")
-            {
-                Host.Create("StartAnimation", "root: StartAnimation");
-            }
+            Program.BuildScene(name);
         };
-        Host.Create("Welcome", "root: Welcome\nobjAnchor1: inactive\nobjAnchor2: inactive");
+        Program.BuildScene("SplashScene");
         Host.Run(1.38f);
         Assert.NotNull(Host.Find("logoCooperation"));
         Host.Run(0.04f);
@@ -43,15 +39,16 @@ public class SplashTest
         Host.Frame();
         Assert.Contains("[movie] plays StartAnimation.mp4", Scene.Output.ToString());
         Assert.Equal(new[] { "AnimationScene", "PreloadScene" }, scenes);
+        Assert.NotNull(GameObject.FindGameObjectWithTag("UIRoot"));
     }
 
     [Fact]
     public void SavedSoundOffSilencesTheSplashAndFirstLaunchIsSentOnce()
     {
-        Scene.Start();
+        Scene.Reset();
         PlayerPrefs.SetInt("sound_switch", 0);
         PlayerPrefs.SetInt("first_launch", 1);
-        Host.Create("Welcome", "root: Welcome\nobjAnchor1: inactive\nobjAnchor2: inactive");
+        Program.BuildScene("SplashScene");
         Host.Run(0.1f);
         Assert.Equal(1f, Constant.ratioWidth);
         Assert.Equal(1f, Constant.ratioHeight);

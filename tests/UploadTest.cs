@@ -52,6 +52,9 @@ public class UploadTest
             Assert.True(view.panUpload.activeSelf);
             Assert.Equal(8, view.panScore.GetComponentsInChildren<UISprite>().Length);
             Until(() => answered >= 0f);
+            Thread.Sleep(500);
+            Host.Frame();
+            answered = Time.time;
             Assert.Equal(i18n.GetString(764), view.labelTitle.text);
             Until(() => view.labelTitle.text != i18n.GetString(764));
             Assert.InRange(Time.time - answered, 2.9f, 3.5f);

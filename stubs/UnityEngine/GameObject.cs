@@ -18,11 +18,6 @@ namespace UnityEngine
             this.Attach(typeof(Transform), false);
         }
 
-        internal override bool Alive
-        {
-            get { return !this.destroyed; }
-        }
-
         public Transform transform
         {
             get { return (Transform)this.components[0]; }
