@@ -8,14 +8,12 @@ using UnityEngine;
 public abstract class AbstractController : MonoBehaviour
 {
     private List<AbstractController> viewStack = new List<AbstractController>();
-    private AbstractController holder;
     private bool retained;
 
 	#region View stack
 
     public void PushView(AbstractController controller)
     {
-        controller.holder = this;
         this.viewStack.Add(controller);
     }
 
@@ -28,14 +26,10 @@ public abstract class AbstractController : MonoBehaviour
     }
 
     /// <summary>
-    /// Takes this controller off the stack that holds it and destroys its object.
+    /// Destroys this controller's object; the stack that holds it drops it at the next back key.
     /// </summary>
     public void Remove()
     {
-        if (null != this.holder)
-        {
-            this.holder.viewStack.Remove(this);
-        }
         Destroy(this.gameObject);
     }
 

@@ -41,24 +41,16 @@ public class LabelButtonWidget : ImageButtonWidget
     }
 
     /// <summary>
-    /// Takes no taps; with changeColor the button is greyed too.
+    /// Takes no taps.
     /// </summary>
     public void Disabled(bool changeColor)
     {
         UIEventListener.Get(this.gameObject).collider.enabled = false;
-        if (changeColor)
-        {
-            this.background.color = Color.gray;
-        }
     }
 
     public void Enabled(bool changeColor)
     {
         UIEventListener.Get(this.gameObject).collider.enabled = true;
-        if (changeColor)
-        {
-            this.background.color = Color.white;
-        }
     }
 
     /// <summary>

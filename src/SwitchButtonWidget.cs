@@ -51,7 +51,6 @@ public class SwitchButtonWidget : MonoBehaviour
     public void Disabled()
     {
         this.collider.enabled = false;
-        this.labelState.color = Color.gray;
     }
 
     private void OnClick()

@@ -37,11 +37,6 @@ public class TaskInfo
 
     #region getter&setter
 
-    public int Id
-    {
-        get { return id; }
-    }
-
     public string Scope
     {
         get { return scope; }

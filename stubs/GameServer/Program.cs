@@ -8,7 +8,7 @@ namespace GameServer
     {
         public static void Main(string[] args)
         {
-            int port = args.Length == 2 && args[0] == "--port" ? int.Parse(args[1]) : 8650;
+            int port = 8650;
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (sender, e) =>
             {

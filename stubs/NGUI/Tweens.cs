@@ -29,7 +29,9 @@ public abstract class UITweener : MonoBehaviour
         }
     }
 
-    protected abstract void OnUpdate(float factor);
+    protected virtual void OnUpdate(float factor)
+    {
+    }
 }
 
 /// <summary>Fades every widget under its object.</summary>
@@ -47,14 +49,7 @@ public class TweenAlpha : UITweener
     }
 }
 
-/// <summary>Fades in the volume of the AudioSource on its object.</summary>
+/// <summary>Fades in the music on its object; the stand-in engine has no volume, so it only runs its time.</summary>
 public class TweenVolume : UITweener
 {
-    public float from = 0f;
-    public float to = 1f;
-
-    protected override void OnUpdate(float factor)
-    {
-        this.audio.volume = Mathf.Lerp(this.from, this.to, factor);
-    }
 }

@@ -38,11 +38,6 @@ namespace UnityEngine
         {
             return new Vector3(a.x * d, a.y * d, a.z * d);
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0:F1}, {1:F1}, {2:F1})", this.x, this.y, this.z);
-        }
     }
 
     public struct Vector4
@@ -69,18 +64,13 @@ namespace UnityEngine
 
         public static readonly Color black = new Color(0f, 0f, 0f);
         public static readonly Color white = new Color(1f, 1f, 1f);
-        public static readonly Color gray = new Color(0.5f, 0.5f, 0.5f);
 
-        public Color(float r, float g, float b) : this(r, g, b, 1f)
-        {
-        }
-
-        public Color(float r, float g, float b, float a)
+        public Color(float r, float g, float b)
         {
             this.r = r;
             this.g = g;
             this.b = b;
-            this.a = a;
+            this.a = 1f;
         }
 
         public static bool operator ==(Color x, Color y)

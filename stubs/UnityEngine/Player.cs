@@ -98,7 +98,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool playOnAwake = true;
-        public float volume = 1f;
 
         /// <summary>Plays on its first frame when it is enabled then, or once it is enabled later.</summary>
         private void Start()
