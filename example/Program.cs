@@ -43,6 +43,7 @@ public static class Program
             Host.Frame();
             Thread.Sleep(20);
         }
+        Host.Frame();
         Console.WriteLine(string.Format("[example] ratioWidth {0} ratioHeight {1} ratioChanged {2}", Constant.ratioWidth, Constant.ratioHeight, Constant.ratioChanged));
 
         string line;
@@ -188,7 +189,7 @@ public static class Program
                 ViewGuidEnd.Create(go => Print("guide end callback"));
                 break;
             case "result":
-                OpenResult(int.Parse(words[2]), words[3] == "win", words);
+                OpenResult(int.Parse(words[2]), words[3] == "win", new List<string>(words).GetRange(4, words.Length - 4).ToArray());
                 break;
             case "upload":
                 ResultUploadController.Create(lastResult, LevelInfoModel.GetSelected(), lastResult.ResultView.ItemHero);
@@ -200,10 +201,10 @@ public static class Program
     }
 
     /// <summary>
-    /// The race's calls: one row a racer, the hero first given and racers placed by time, then the
-    /// outcome.
+    /// The race's calls: the buttons' delegates, which print, one row a racer, the hero's time given
+    /// first and racers placed by time, then the outcome.
     /// </summary>
-    private static void OpenResult(int level, bool isPass, string[] words)
+    public static ResultView OpenResult(int level, bool isPass, params string[] times)
     {
         PlayerPrefs.SetInt("level_selected", level);
         if (null != lastResult)
@@ -214,16 +215,21 @@ public static class Program
         go.transform.parent = GameObject.FindGameObjectWithTag("PanelRoot").transform;
         lastResult = go.GetComponent<ResultController>();
         ResultView view = lastResult.ResultView;
+        view.delGetAward = button => Print("delGetAward");
+        view.delUpgrade = button => Print("delUpgrade");
+        view.delSelectLevel = button => Print("delSelectLevel");
+        view.delRetry = button => Print("delRetry");
+        view.delSuperGift = button => Print("delSuperGift");
 
         List<RaceRegister> racers = new List<RaceRegister>();
-        for (int i = 4; i < words.Length; i++)
+        for (int i = 0; i < times.Length; i++)
         {
             RaceRegister racer = new RaceRegister();
             racer.vehicle = new RaceVehicle();
-            racer.vehicle.isHero = i == 4;
-            racer.name = i == 4 ? "玩家" : "对手" + (i - 4);
-            racer.isFinished = words[i] != "-";
-            racer.time = racer.isFinished ? float.Parse(words[i], CultureInfo.InvariantCulture) : 0f;
+            racer.vehicle.isHero = i == 0;
+            racer.name = i == 0 ? "玩家" : "对手" + i;
+            racer.isFinished = times[i] != "-";
+            racer.time = racer.isFinished ? float.Parse(times[i], CultureInfo.InvariantCulture) : 0f;
             racer.score = racer.isFinished ? (int)(100000 / racer.time) : 0;
             racers.Add(racer);
         }
@@ -245,6 +251,11 @@ public static class Program
                 view.ShowViewAfterLose(LevelInfoModel.GetSelected());
             }
         }
+        else if (LevelInfoModel.GetSelected().IsGuideLevel)
+        {
+            view.ShowGuideResultWin();
+        }
+        return view;
     }
 
     /// <summary>

@@ -46,18 +46,25 @@ public class LoadingTest
     }
 
     [Fact]
-    public void BackKeyReachesOnlyTheTopOfTheStack()
+    public void BackKeyClosesTheScreensFromTheTop()
     {
         AbstractController root = Scene.Start();
-        AbstractController first = Host.Create("first", "root: BaseController").GetComponent<AbstractController>();
-        AbstractController second = Host.Create("second", "root: BaseController").GetComponent<AbstractController>();
-        root.PushView(first);
-        root.PushView(second);
-        second.Retain();
+        root.PushView(AboutController.Create());
+        int cancelled = 0;
+        ComponentConstant.CreateDialog(null, root, "退出？", null, go => cancelled++);
+        ComponentConstant.CreateDialogLoading(null, null, root, "固定", false);
+        Host.Frame();
         Host.PressKey(KeyCode.Escape);
-        Assert.NotNull(Host.Find("first"));
-        Assert.Null(Host.Find("second"));
+        Assert.Contains("[log] back", Scene.Output.ToString());
+        Assert.True(ComponentConstant.RemoveDialogLoading());
+        Host.Frame();
         Host.PressKey(KeyCode.Escape);
-        Assert.Null(Host.Find("first"));
+        Assert.Equal(1, cancelled);
+        Host.Run(0.3f);
+        Assert.Null(GameObject.FindGameObjectWithTag("DialogCommon"));
+        Assert.NotNull(Host.Find("ViewAbout"));
+        Host.PressKey(KeyCode.Escape);
+        Host.Frame();
+        Assert.Null(Host.Find("ViewAbout"));
     }
 }

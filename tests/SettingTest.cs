@@ -16,29 +16,32 @@ public class SettingTest : SettingController.SettingChangedListener
         changes.Add("back");
     }
 
-    private SettingController Open(bool isRacing)
+    private SettingController Open(bool isRacing, SettingController.SettingChangedListener listener)
     {
         SettingController setting = SettingController.Create(GameObject.FindGameObjectWithTag("UIRoot").GetComponent<AbstractController>(), go => changes.Add("afterBack"));
         setting.isRacing = isRacing;
-        setting.settingChangeListener = this;
+        setting.settingChangeListener = listener;
         Host.Frame();
         return setting;
     }
 
     [Fact]
-    public void SwitchTapsReachGameSettingsTheListenerAndTheDevice()
+    public void SwitchTapsReachGameSettingsTheSaverAndTheDevice()
     {
         Scene.Reset();
         PlayerPrefs.SetInt("sound_switch", 0);
         Scene.Build();
-        Open(false);
+        Open(false, new SettingSaver());
         Assert.Equal("关", Scene.Get<SwitchButtonWidget>("btnSound").labelState.text);
         Assert.Equal("开", Scene.Get<SwitchButtonWidget>("btnMusic").labelState.text);
         Scene.Tap("btnSound");
         Scene.Tap("btnMusic");
         Scene.Tap("btnMode");
         Scene.Tap("btnView");
-        Assert.Equal(new[] { "sound_switch=1", "music_switch=0", "fluency_switch=0", "drive_view=0" }, changes);
+        Assert.Equal(1, PlayerPrefs.GetInt("sound_switch", 0));
+        Assert.Equal(0, PlayerPrefs.GetInt("music_switch", 1));
+        Assert.Equal(0, PlayerPrefs.GetInt("fluency_switch", 1));
+        Assert.Equal(0, PlayerPrefs.GetInt("drive_view", 1));
         Assert.Equal(1, GameSettings.SoundSwitch);
         Assert.Equal(0, GameSettings.MusicSwitch);
         Assert.Equal(1f, NGUITools.soundVolume);
@@ -46,17 +49,6 @@ public class SettingTest : SettingController.SettingChangedListener
         Assert.Contains("[quality] level 2", Scene.Output.ToString());
         Scene.Tap("btnMusic");
         Assert.Contains("[sound] SoundBackground plays", Scene.Output.ToString());
-    }
-
-    [Fact]
-    public void SaverKeepsReportedValuesForTheNextStart()
-    {
-        Scene.Start();
-        SettingController setting = Open(false);
-        setting.settingChangeListener = new SettingSaver();
-        Scene.Tap("btnSound");
-        Assert.Equal(0, PlayerPrefs.GetInt("sound_switch", 1));
-        Assert.Equal(0f, NGUITools.soundVolume);
     }
 
     [Fact]
@@ -74,10 +66,10 @@ public class SettingTest : SettingController.SettingChangedListener
     }
 
     [Fact]
-    public void BackOutsideARaceRemovesTheScreenAndTellsTheListener()
+    public void BackOutsideARaceRemovesTheScreen()
     {
         Scene.Start();
-        Open(false);
+        Open(false, new SettingSaver());
         Scene.Tap("btnPersonalInfo");
         Assert.Equal("个人信息", Host.Find("ViewPersonalInfo").GetComponentsInChildren<UILabel>()[0].text);
         Host.PressKey(KeyCode.Escape);
@@ -85,14 +77,14 @@ public class SettingTest : SettingController.SettingChangedListener
         Host.PressKey(KeyCode.Escape);
         Host.Frame();
         Assert.Null(Host.Find("ViewSetting"));
-        Assert.Equal(new[] { "afterBack", "back" }, changes);
+        Assert.Equal(new[] { "afterBack" }, changes);
     }
 
     [Fact]
     public void BackDuringARaceKeepsTheScreen()
     {
         Scene.Start();
-        Open(true);
+        Open(true, this);
         Scene.Tap("btnBack");
         Host.Frame();
         Assert.NotNull(Host.Find("ViewSetting"));

@@ -21,7 +21,7 @@ public class UploadTest
     {
         Scene.Start();
         Constant.URL_RANK_SERVER = "http://127.0.0.1:" + port + "/";
-        ResultView result = ResultTest.Race(101, true, 0, true);
+        ResultView result = Program.OpenResult(101, true, "61.5", "62.5");
         ResultUploadController.Create(result.GetComponent<ResultController>(), LevelInfoModel.GetSelected(), result.ItemHero);
         Host.Frame();
         return Scene.Get<ResultUploadView>("ViewResultUpload");
@@ -61,7 +61,7 @@ public class UploadTest
             Assert.Equal(i18n.GetString(765), view.labelTitle.text);
             Assert.Equal("1", view.panScore.GetComponentsInChildren<UISprite>()[0].spriteName);
             Assert.False(view.panRank.activeSelf);
-            Assert.Equal(3000, PlayerPrefs.GetInt("level_101_score", 0));
+            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
 
             Scene.Tap("btnClose");
             Host.Run(0.3f);
