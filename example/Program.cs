@@ -240,20 +240,21 @@ public static class Program
             view.AddPlayerResult(racers[i], i, racers.Count, heroIndex);
         }
         view.UpdateResult(isPass, view.ItemHero.ResultShow, "前三名");
-        if (!isPass)
+        LevelInfo levelInfo = LevelInfoModel.GetSelected();
+        if (levelInfo.IsGuideLevel)
         {
-            if (LevelInfoModel.GetSelected().IsGuideLevel)
+            if (isPass)
             {
-                view.ShowGuideResultLose();
+                view.ShowGuideResultWin();
             }
             else
             {
-                view.ShowViewAfterLose(LevelInfoModel.GetSelected());
+                view.ShowGuideResultLose();
             }
         }
-        else if (LevelInfoModel.GetSelected().IsGuideLevel)
+        else if (!isPass)
         {
-            view.ShowGuideResultWin();
+            view.ShowViewAfterLose(levelInfo);
         }
         return view;
     }
