@@ -58,6 +58,9 @@ public class ResultUploadController : AbstractController
 	private void RequestUploadResultSuccess (object obj)
 	{
 		objResponse = obj;
+		// The local level result is saved as soon as the server has accepted the score, not when
+		// the upload is sent, so closing the panel early keeps it.
+		GameSettings.RefreshLevelResult (levelInfo, hero.Score, hero.Time, true);
 		// The response is stored and applied after 3 seconds, so the upload message stays on
 		// screen for at least that long even on a fast reply.
 		Invoke ("RequestUploadResultSuccessInvoke", 3f);
@@ -65,10 +68,6 @@ public class ResultUploadController : AbstractController
 	
 	protected void RequestUploadResultSuccessInvoke ()
 	{
-		// The local level result is saved only once the server has accepted the score, not when
-		// the upload is sent.
-		GameSettings.RefreshLevelResult (levelInfo, hero.Score, hero.Time, true);
-
 		ResponseUploadResult response = (ResponseUploadResult)objResponse;
 		resultUploadView.InitViewRank (response.rankOld, response.rankNew);
 

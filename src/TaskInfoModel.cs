@@ -24,17 +24,17 @@ public class TaskInfoModel {
     }
 
     /// <summary>
-    /// Completes at most one task per call: the first one in table order whose scope, type and
-    /// condition match, because every branch breaks out of the loop.
+    /// Completes at most one task per call: the first one in table order that is not completed yet
+    /// and whose scope, type and condition match, because every branch breaks out of the loop.
     /// </summary>
     public static void CompleteTask(string scope, string condition, string typeTask, float? countTask)
     {
         foreach (TaskInfo task in TaskInfoData.datas)
         {            
-            if (task.Scope.Equals(scope) && task.TypeTask.Equals(typeTask))
+            if (!task.IsCompleted && task.Scope.Equals(scope) && task.TypeTask.Equals(typeTask))
             {
-                // A null count completes the first task with matching scope and type whatever its
-                // condition or target.
+                // A null count completes the first open task with matching scope and type whatever
+                // its condition or target.
                 if (null == countTask)
                 {
                     GameSettings.CompletedTask(task);

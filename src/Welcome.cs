@@ -27,10 +27,10 @@ public class Welcome : MonoBehaviour {
         UMengConstant.CheckFirstLaunch();
 
         // Fits the 960x540 design to the screen. For 1280x720 both factors are 0.75, so the else
-        // branch gives ratioWidth 1. For 2048x1536 the width factor 0.469 is smaller, so
+        // branch gives ratioWidth 1. For 2048x1536 the width factor 0.469 is larger, so
         // ratioHeight = 960*1536/540/2048 = 1.333.
         float screenRatio = 540f / Screen.height;
-        if (960f / Screen.width < screenRatio)
+        if (960f / Screen.width > screenRatio)
         {
             Constant.ratioWidth = 1;
             Constant.ratioHeight = 960f * Screen.height / 540 / Screen.width;

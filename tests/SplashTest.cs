@@ -7,8 +7,8 @@ public class SplashTest
     public void WelcomeRunsToPreloadSceneWithRatiosAndTiming()
     {
         Scene.Reset();
-        Screen.width = 2400;
-        Screen.height = 1080;
+        Screen.width = 2048;
+        Screen.height = 1536;
         System.Collections.Generic.List<string> scenes = new System.Collections.Generic.List<string>();
         Host.SceneBuilder = name =>
         {
@@ -25,8 +25,8 @@ public class SplashTest
         Assert.NotNull(Host.Find("objAnchor1"));
         Assert.NotNull(Host.Find("objAnchor2"));
         Assert.Equal(1f, Constant.ratioWidth);
-        Assert.Equal(0.8f, Constant.ratioHeight, 3);
-        Assert.Equal(0.8f, Constant.ratioChanged, 3);
+        Assert.Equal(1.333f, Constant.ratioHeight, 3);
+        Assert.Equal(1.333f, Constant.ratioChanged, 3);
         Assert.Contains("[sound] sound plays", Scene.Output.ToString());
         Assert.Contains("[analytics] FirstLaunch", Scene.Output.ToString());
 

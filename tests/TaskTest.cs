@@ -44,10 +44,13 @@ public class TaskTest
         Assert.False(TaskInfoModel.GetTaskInfoById(4).IsCompleted);
         TaskInfoModel.CompleteTask("total", "more", "drift", 199f);
         Assert.False(TaskInfoModel.GetTaskInfoById(10).IsCompleted);
+        TaskInfoModel.CompleteTask("total", "more", "coin", 6000f);
+        TaskInfoModel.CompleteTask("total", "more", "coin", 25000f);
+        Assert.True(TaskInfoModel.GetTaskInfoById(7).IsCompleted);
         TaskInfoModel.CompleteTask("total", "whatever", "win", null);
         Assert.True(TaskInfoModel.GetTaskInfoById(1).IsCompleted);
         Assert.False(TaskInfoModel.GetTaskInfoById(2).IsCompleted);
-        Assert.Equal(2, TaskInfoModel.GetCountWaitToGet());
+        Assert.Equal(4, TaskInfoModel.GetCountWaitToGet());
     }
 
     [Fact]

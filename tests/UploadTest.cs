@@ -74,6 +74,30 @@ public class UploadTest
     }
 
     [Fact]
+    public void ClosingBeforeTheRankShowsKeepsTheAcceptedResult()
+    {
+        RankServer server = new RankServer(FreePort());
+        bool answered = false;
+        server.Log = line => answered = true;
+        server.Start();
+        try
+        {
+            Open(server.Port);
+            Until(() => answered);
+            Thread.Sleep(500);
+            Host.Frame();
+            Scene.Tap("btnClose");
+            Host.Run(0.3f);
+            Assert.Null(Host.Find("ViewResultUpload"));
+            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
     public void UnreachableServerOffersRetryThenCancelCloses()
     {
         int port = FreePort();
@@ -87,8 +111,8 @@ public class UploadTest
         try
         {
             Scene.Tap("btnConfirm");
-            Until(() => PlayerPrefs.GetInt("level_101_score", -1) >= 0);
-            Assert.Equal(i18n.GetString(765), Scene.Get<ResultUploadView>("ViewResultUpload").labelTitle.text);
+            Until(() => Scene.Get<ResultUploadView>("ViewResultUpload").labelTitle.text == i18n.GetString(765));
+            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
         }
         finally
         {
