@@ -84,14 +84,12 @@ public class GameSettings
     }
 
     /// <summary>
-    /// A task already completed, or whose reward was taken, keeps its state.
+    /// Marks an open task completed; TaskInfoModel.CompleteTask passes no task already completed
+    /// or whose reward was taken.
     /// </summary>
     public static void CompletedTask(TaskInfo task)
     {
-        if (!task.IsCompleted)
-        {
-            PlayerPrefs.SetInt(task.StateKey, TaskInfo.STATE_COMPLETED);
-        }
+        PlayerPrefs.SetInt(task.StateKey, TaskInfo.STATE_COMPLETED);
     }
 
     public static void GetTaskAward(TaskInfo task)

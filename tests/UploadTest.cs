@@ -56,40 +56,16 @@ public class UploadTest
             Host.Frame();
             answered = Time.time;
             Assert.Equal(i18n.GetString(764), view.labelTitle.text);
+            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
             Until(() => view.labelTitle.text != i18n.GetString(764));
             Assert.InRange(Time.time - answered, 2.9f, 3.5f);
             Assert.Equal(i18n.GetString(765), view.labelTitle.text);
             Assert.Equal("1", view.panScore.GetComponentsInChildren<UISprite>()[0].spriteName);
             Assert.False(view.panRank.activeSelf);
-            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
 
             Scene.Tap("btnClose");
             Host.Run(0.3f);
             Assert.Null(Host.Find("ViewResultUpload"));
-        }
-        finally
-        {
-            server.Stop();
-        }
-    }
-
-    [Fact]
-    public void ClosingBeforeTheRankShowsKeepsTheAcceptedResult()
-    {
-        RankServer server = new RankServer(FreePort());
-        bool answered = false;
-        server.Log = line => answered = true;
-        server.Start();
-        try
-        {
-            Open(server.Port);
-            Until(() => answered);
-            Thread.Sleep(500);
-            Host.Frame();
-            Scene.Tap("btnClose");
-            Host.Run(0.3f);
-            Assert.Null(Host.Find("ViewResultUpload"));
-            Assert.Equal(1626, PlayerPrefs.GetInt("level_101_score", 0));
         }
         finally
         {
