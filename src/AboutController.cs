@@ -4,8 +4,8 @@ using UnityEngine;
 public class AboutController : AbstractController
 {
 	private AboutView aboutView;
-    private double time01;
-    private double time02;
+    private double lastTapTime;
+    private double tapTime;
     private int clickCount;
 	#region Initialization
 
@@ -34,11 +34,11 @@ public class AboutController : AbstractController
         System.DateTime now = System.DateTime.Now;
         // Total milliseconds since DateTime ticks zero; only the difference between two taps is
         // used.
-        this.time02 = new TimeSpan(now.Ticks).TotalMilliseconds;
+        this.tapTime = new TimeSpan(now.Ticks).TotalMilliseconds;
 
         // Counts taps that land within 500 ms of the previous one; a slower tap resets the streak
         // to zero, so the first tap of a streak counts as zero.
-        if (this.time02 - this.time01 < 500d)
+        if (this.tapTime - this.lastTapTime < 500d)
         {
             this.clickCount++;
         }
@@ -55,7 +55,7 @@ public class AboutController : AbstractController
         }
 
         // The current tap becomes the reference for the next interval whether or not it counted.
-        this.time01 = this.time02;
+        this.lastTapTime = this.tapTime;
     }
 
     private void Feedback(GameObject button)

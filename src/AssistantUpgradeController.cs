@@ -62,11 +62,11 @@ public class AssistantUpgradeController : AbstractController
         // Parented under the panel root and started at the slide-out position when it has a
         // SwitchWidget, so it can slide in.
         go.transform.parent = panelRoot.transform;
-        SwitchWidget info = go.GetComponent<SwitchWidget>();
-        if(null == info){
+        SwitchWidget switchWidget = go.GetComponent<SwitchWidget>();
+        if(null == switchWidget){
             go.transform.localPosition = panelRoot.transform.localPosition;
         }else{
-            go.transform.localPosition = info.posOut;
+            go.transform.localPosition = switchWidget.posOut;
         }
         go.transform.localScale = panelRoot.transform.localScale;
         go.transform.localEulerAngles = panelRoot.transform.localEulerAngles;

@@ -17,8 +17,8 @@ public class AssistantUpgradeProgressWidget : ProgressContinuousWidget
 	/// <summary>
 	/// Label only, no icon or maximum; used for the coin row, which is shown as text.
 	/// </summary>
-	public void Init(String imgItem)
+	public void Init(String itemStr)
 	{
-		SetLabelItem(imgItem);
+		SetLabelItem(itemStr);
 	}
 }

@@ -59,8 +59,8 @@ public class DialogCommonView : AbstractView {
     {
         InitDialog(commonController, msg, delConfirm, delCancel);
         btnCancel.Remove();
-        Vector3 confirmVectory = btnConfirm.transform.localPosition;
-        btnConfirm.transform.localPosition = new Vector3(0, confirmVectory.y, confirmVectory.z);
+        Vector3 confirmPosition = btnConfirm.transform.localPosition;
+        btnConfirm.transform.localPosition = new Vector3(0, confirmPosition.y, confirmPosition.z);
     }
 
     /// <summary>
@@ -111,7 +111,7 @@ public class DialogCommonView : AbstractView {
     /// </summary>
     public void AppendBuyInfo(BuyInfo info)
     {
-        Transform currencySpriteTransform = null;
+        Transform currencyTransform = null;
         string currencyName = info.TypeCurrency;
         if (!currencyName.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
         {
@@ -133,7 +133,7 @@ public class DialogCommonView : AbstractView {
                 // Depths are relative to the mask so the icon and labels draw above the dialog
                 // background.
                 currencySprite.depth = mask.depth + 9;
-                currencySpriteTransform = currencySprite.transform;
+                currencyTransform = currencySprite.transform;
             }
         }
         else
@@ -145,14 +145,14 @@ public class DialogCommonView : AbstractView {
             currencyLabel.text = i18n.GetString(568);
             currencyLabel.overflowMethod = UILabel.Overflow.ResizeFreely;
             currencyLabel.depth = mask.depth + 11;
-            currencySpriteTransform = currencyLabel.transform;
+            currencyTransform = currencyLabel.transform;
         }
 
-        if (null != currencySpriteTransform)
+        if (null != currencyTransform)
         {
             // The icon sits just left of x 0 and the amount is left-pivoted at x 0, so the number
             // extends to the right of the icon.
-            currencySpriteTransform.localPosition = new Vector3(-20, -41, 0);
+            currencyTransform.localPosition = new Vector3(-20, -41, 0);
             UILabel valueLabel = NGUITools.AddWidget<UILabel>(panMain);
             valueLabel.trueTypeFont = font;
             valueLabel.fontSize = 20;

@@ -189,14 +189,14 @@ public class SettingController : AbstractController
 	{
 		GameObject view = (GameObject)Instantiate (Resources.Load ("Prefab/View/ViewSetting"));
 		
-		SettingController camera = view.GetComponent<SettingController> ();
-		camera.SetDelAfterBack (del);
-		camera.SetParentController (parent);
+		SettingController controller = view.GetComponent<SettingController> ();
+		controller.SetDelAfterBack (del);
+		controller.SetParentController (parent);
 		if (null != parent)
 		{
-			parent.PushView (camera);
+			parent.PushView (controller);
 		}
-		return camera;
+		return controller;
 	}
 	
 	private void WriteSettingInt (string key, int val)

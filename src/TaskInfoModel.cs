@@ -14,13 +14,13 @@ public class TaskInfoModel {
     /// gives 0.
     /// </summary>
     public static int GetCountWaitToGet() {
-        int i = 0;
+        int count = 0;
         foreach (TaskInfo task in TaskInfoData.datas) {
             if (task.IsCompleted && !task.IsGot) {
-                i++;
+                count++;
             }
         }
-        return i;
+        return count;
     }
 
     /// <summary>

@@ -16,8 +16,8 @@ public class Welcome : MonoBehaviour {
     private void Awake()
     {
         // A stored value of 0 mutes the splash sound; a missing key counts as sound on.
-        int sound_switch = PlayerPrefs.GetInt("sound_switch", 1);
-        if (sound_switch == 0)
+        int soundSwitch = PlayerPrefs.GetInt("sound_switch", 1);
+        if (soundSwitch == 0)
         {
             sound.enabled = false;  
         }
