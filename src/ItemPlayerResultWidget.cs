@@ -28,7 +28,7 @@ public class ItemPlayerResultWidget : MonoBehaviour
         item.register = register;
         item.labelRank.text = (index + 1).ToString();
         item.labelName.text = register.name;
-        item.labelResult.text = item.IsPassSketchy ? item.ResultShow : i18n.GetString(332);
+        item.labelResult.text = item.IsFinished ? item.ResultShow : i18n.GetString(332);
         item.imgHero.gameObject.SetActive(index == heroIndex);
         return item;
     }
@@ -75,7 +75,7 @@ public class ItemPlayerResultWidget : MonoBehaviour
     /// <summary>
     /// True when the racer finished the race.
     /// </summary>
-    public bool IsPassSketchy
+    public bool IsFinished
     {
         get { return register.isFinished; }
     }

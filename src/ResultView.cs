@@ -154,8 +154,8 @@ public class ResultView : AbstractView
 		if (result != null)
 		{
 			labelResult.gameObject.SetActive (true);
-			// When IsPassSketchy is false, the result value is replaced by a fixed string.
-			if (itemHero.IsPassSketchy)
+			// When IsFinished is false, the result value is replaced by a fixed string.
+			if (itemHero.IsFinished)
 			{
 				labelResult.text = i18n.GetString (325) + result;
 			}

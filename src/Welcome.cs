@@ -45,7 +45,7 @@ public class Welcome : MonoBehaviour {
         
         // Hides the partner logo 0.1 s before the main logo appears so the two never show
         // together.
-        Invoke("HideCop", timeLogo - 0.1f);
+        Invoke("HideCooperation", timeLogo - 0.1f);
         Invoke("ShowLogo", timeLogo);
 	}
 
@@ -56,7 +56,7 @@ public class Welcome : MonoBehaviour {
         objAnchor2.SetActive(true);
     }
 
-    private void HideCop()
+    private void HideCooperation()
     {
         logoCooperation.SetActive(false);
     }
