@@ -17,10 +17,6 @@ public class DailyInfoData
 	/// One past the last day index, which equals the number of entries.
 	/// </summary>
 	public const int _ID_MAX = 7;
-
-	public DailyInfoData ()
-	{
-	}
 	
 	public static readonly DailyInfo[] datas = new DailyInfo[]
 	{

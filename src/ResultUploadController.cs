@@ -18,10 +18,6 @@ public class ResultUploadController : AbstractController
 	
 	private object objResponse;
 	
-	public ResultUploadController()
-	{
-	}
-	
 	private void Awake ()
 	{
 		// The NetController is added at runtime, so each upload panel owns its own instance and it

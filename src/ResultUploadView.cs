@@ -31,10 +31,6 @@ public class ResultUploadView : AbstractView
 	
 	public UIEventListener.VoidDelegate delCancel;
 	
-	public ResultUploadView()
-	{
-	}
-	
 	private void Awake ()
 	{
 	}

@@ -54,10 +54,6 @@ public class ResultView : AbstractView
 	public UIEventListener.VoidDelegate delSelectLevel;
 	
 	public UIEventListener.VoidDelegate delRetry;
-	
-	public ResultView()
-	{
-	}
 
 	private static Color COLOR_CONDITION_WIN = new Color (0f, 0.6f, 1f);
 	private static Color COLOR_CONDITION_LOSE = new Color (1f, 0f, 0f);

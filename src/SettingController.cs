@@ -22,10 +22,6 @@ public class SettingController : AbstractController
 
 	public bool isRacing = true;
 
-	public SettingController()
-	{
-	}
-
 	private void Awake ()
 	{
 		settingView = GetComponent<SettingView> ();

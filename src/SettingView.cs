@@ -27,10 +27,6 @@ public class SettingView : AbstractView
 	
 	public UIEventListener.VoidDelegate delRestore;
 	
-	public SettingView()
-	{
-	}
-	
 	private void Awake ()
 	{
 		titleBar.SetTitle (i18n.GetString (413));

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class TaskInfoModel {
 
-    public TaskInfoModel(){
-    }
-
 	public static TaskInfo GetTaskInfoById(int id){
 		return TaskInfoData.datas[id];
 	}
